@@ -1,0 +1,58 @@
+using System;
+using System.Collections;
+using System.IO;
+
+namespace PJLinkTEST4common
+{
+	public class Cls_ReadComm	{
+		StreamReader reader;
+		private string rfile="";
+		
+
+		public Cls_ReadComm(){}
+
+
+		public string ReadFile{
+			get{
+				return rfile;
+			}
+			set{
+				rfile=value;
+			}
+		}
+
+		/// <summary>
+		/// Returns one entry per line in file order, or an empty list when no path is set, the file
+		/// is absent or reading fails.
+		/// </summary>
+		public ArrayList ReadComm(){
+			ArrayList strCommface=new ArrayList();
+
+			if ( rfile == "" ) {
+				return strCommface;
+			}
+
+			if(File.Exists(rfile)){
+				try{
+					reader = new StreamReader(rfile);
+					// Reading before peeking adds one null entry for an empty file.
+					while (true){
+						strCommface.Add(reader.ReadLine());
+						if(reader.Peek()==-1){
+							break;
+						}
+					}
+					reader.Close();
+					return strCommface;	
+				}
+				catch(Exception e){
+					return strCommface;
+				}
+
+				
+			}else{
+				return strCommface;
+			}
+		}
+	}
+}

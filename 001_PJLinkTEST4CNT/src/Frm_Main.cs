@@ -413,6 +413,7 @@ namespace PJLinkTEST4CNT
                 UDPSearchClose();
                 UDPSearchOpen();
 			}
+			f.Dispose();	// 明示的に破棄する（Mono ではファイナライザでの破棄が異常終了する）
 			f = null;
 		}
 
@@ -449,6 +450,7 @@ namespace PJLinkTEST4CNT
                 txt_Clss.Text = SI.arr_clss[(svSetup.pjClass2 ? 1 : 0)];
 				txtFilterUsageTime.Text = svSetup.FilterUsageTime.ToString();
             }
+			f.Dispose();
 			f = null;
 		}
 
@@ -463,6 +465,7 @@ namespace PJLinkTEST4CNT
 				svSetup.ErrTrans = f.ChangeReplayError;
 				svSetup.Nonguaranteed = f.Nonguaranteed;
 			}
+			f.Dispose();
 		}
 
 		#endregion
@@ -609,6 +612,7 @@ namespace PJLinkTEST4CNT
 				f.Response2cnt = Response2cnt;
 				// 統計情報の出力
 				f.ShowDialog();
+				f.Dispose();
 			}else{
 				btnStatistics.Text = "Stop Statistics";
 				Err1cnt = 0;
@@ -1066,6 +1070,8 @@ namespace PJLinkTEST4CNT
 						// Acceptの所で待つ
 						ListenSocket = AcceptSocket.Accept();
 						timer_commtimeout.Change(-1, -1);
+						Comm_timeoutFlag = false;	// 前の接続のタイムアウトを持ち越さない
+						if(TotalTest){ prevTime = System.DateTime.Now; }	// 接続時の応答(PJLINK 0/1)の応答時間の起点
 						if(ListenSocket.Connected){
 							WriteLog("Connect TCP\r\n");
 							if(svSetup.Authentication == 0){
@@ -1251,6 +1257,7 @@ namespace PJLinkTEST4CNT
 			catch(SocketException exps2)
 			{
 				AuthOKFlag = false;
+				if(TotalTest){ Sockfailcnt ++; }
 				if(ListenSocket != null){
 					ListenSocket.Close();
                     ListenSocket = null;
@@ -1319,6 +1326,7 @@ namespace PJLinkTEST4CNT
 			catch(SocketException)
 			{
 				AuthOKFlag = false;
+				if(TotalTest){ Sockfailcnt ++; }
 				if(ListenSocket != null){
 					ListenSocket.Close();
                 }
@@ -2265,6 +2273,7 @@ namespace PJLinkTEST4CNT
 		{
 			Frm_Ver f = new Frm_Ver();
 			f.ShowDialog();
+			f.Dispose();
 		}
 
 		#endregion

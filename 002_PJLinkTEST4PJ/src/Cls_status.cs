@@ -1,3 +1,5 @@
+using PJLinkTEST4CNT;
+
 namespace PJLinkTEST4PJ
 {
 	public class Cls_status

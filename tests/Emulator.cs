@@ -27,7 +27,6 @@ namespace PJLinkTEST4.Tests
 		public readonly string Dir;
 		public readonly int Port;
 		public Frm_Main Form;
-		private Thread ui;
 
 		public static int FreePort()
 		{
@@ -76,20 +75,48 @@ namespace PJLinkTEST4.Tests
 			return dir;
 		}
 
+		/// <summary>
+		/// 全試験で一つの UI スレッド（Mono の X11 では UI スレッドが複数あると互いのイベントを取り合う）
+		/// </summary>
+		private static Control marshal;
+
+		private static Control UiThread()
+		{
+			if (marshal == null)
+			{
+				ManualResetEvent ready = new ManualResetEvent(false);
+				Thread t = new Thread(() =>
+				{
+					marshal = new Control();
+					marshal.CreateControl();
+					ready.Set();
+					Application.Run();
+				});
+				t.SetApartmentState(ApartmentState.STA);
+				t.IsBackground = true;
+				t.Start();
+				ready.WaitOne();
+				// 終了時に UI スレッドを止めてから終わる
+				AppDomain.CurrentDomain.ProcessExit += (o, a) =>
+				{
+					marshal.Invoke((Action)(() => { marshal.Dispose(); Application.ExitThread(); }));
+					t.Join(5000);
+				};
+			}
+			return marshal;
+		}
+
 		public Emulator(Func<Struct_Setup, Struct_Setup> edit = null, int tcpTimeout = 30000)
 		{
 			Port = FreePort();
 			Dir = Prepare(edit, Port, tcpTimeout);
-			ui = new Thread(() =>
+			UiThread().Invoke((Action)(() =>
 			{
 				Environment.CurrentDirectory = Dir;
 				Form = new Frm_Main();
-				Application.Run(Form);
-			});
-			ui.SetApartmentState(ApartmentState.STA);
-			ui.IsBackground = true;
-			ui.Start();
-			Until(() => Form != null && Form.IsHandleCreated && Get<bool>("bRunningTcp") && Get<bool>("bRunningUdpMC"));
+				Form.Show();
+			}));
+			Until(() => Get<bool>("bRunningTcp") && Get<bool>("bRunningUdpMC"));
 		}
 
 		public static void Until(Func<bool> cond, int ms = 10000)
@@ -134,11 +161,13 @@ namespace PJLinkTEST4.Tests
 		/// <summary>
 		/// ボタン・メニューを押す（モーダル画面を開くものは戻りを待たない）
 		/// </summary>
-		public void Click(string name, bool wait = true)
+		public IAsyncResult Click(string name, bool wait = true)
 		{
 			object c = typeof(Frm_Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
 			Action a = () => { if (c is Button) ((Button)c).PerformClick(); else ((MenuItem)c).PerformClick(); };
-			if (wait) Ui(a); else Form.BeginInvoke(a);
+			IAsyncResult r = Form.BeginInvoke(a);
+			if (wait) Form.EndInvoke(r);
+			return r;
 		}
 
 		/// <summary>
@@ -156,15 +185,14 @@ namespace PJLinkTEST4.Tests
 		/// </summary>
 		public void OkDialog(string menu, string typeName, Action<Form> fill)
 		{
-			Click(menu, false);
+			IAsyncResult menuDone = Click(menu, false);
 			Form f = Open(typeName);
 			Ui(() =>
 			{
 				fill(f);
 				Ctl<Button>(f, "btn_ok").PerformClick();
 			});
-			Until(() => !IsOpen(typeName));
-			Ui(() => { });
+			Until(() => menuDone.IsCompleted);
 		}
 
 		public bool IsOpen(string typeName)
@@ -189,11 +217,10 @@ namespace PJLinkTEST4.Tests
 		public void FileDialog(string button, string path)
 		{
 			Form d = Open("DialogForm");
-			Ui(() =>
-			{
-				d.Controls.OfType<ComboBox>().First(cb => cb.GetType() == typeof(ComboBox) && !cb.Text.Contains("*")).Text = path;
-				d.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
-			});
+			Ui(() => d.Controls.OfType<ComboBox>().First(cb => cb.GetType() == typeof(ComboBox) && !cb.Text.Contains("*")).Text = path);
+			Form.BeginInvoke((Action)(() => d.Controls.OfType<Button>().First(b => b.Text == button).PerformClick()));
+			Until(() => !IsOpen("DialogForm") || IsOpen("MessageBoxForm"));
+			Assert.False(IsOpen("MessageBoxForm"));
 		}
 
 		public string Log()
@@ -205,12 +232,13 @@ namespace PJLinkTEST4.Tests
 		{
 			try
 			{
+				// 接続を閉じ終えてから終了する（TCP スレッドが画面に書く途中で止めると Mono では Join が戻らない）
+				Until(() => Get<Socket>("ListenSocket") == null);
 				Ui(() =>
 				{
 					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList()) f.Close();
 				});
 				Ui(() => Form.Close());
-				ui.Join(10000);
 				Directory.Delete(Dir, true);
 			}
 			catch (Exception) { }

@@ -170,6 +170,8 @@ namespace PJLinkTEST4.Tests
 					Assert.Equal("%1POWR=OK", c.Ask("%1POWR 1"));
 				}
 				e.SetSetup(s => { s.INSTINNM.Add("3A", "HDMI 3"); return s; });
+				e.Get<SaveFileDialog>("saveFileDialog1").InitialDirectory = e.Dir;
+				e.Get<OpenFileDialog>("openFileDialog1").InitialDirectory = e.Dir;
 				e.Click("menu_F_SaveAs", false);
 				e.FileDialog("Save", Path.Combine(e.Dir, "other.pjf"));
 				Emulator.Until(() => File.Exists(Path.Combine(e.Dir, "other.pjf")) && e.Ui(() => e.Form.Text).Contains("other.pjf"));

@@ -2371,7 +2371,7 @@ namespace PJLinkTEST4CNT
                     break;
                 case 3:
                     cmb_Inpt.SelectedValue = Random(1, 5);
-                    cmb_Inptnum.SelectedIndex = Random(1, 36) - 1;
+                    cmb_Inptnum.SelectedIndex = Random(1, 35) - 1;
                     break;
                 case 4:
                     cmb_Erst_fan.SelectedValue = Random(0, 2);
@@ -2400,7 +2400,7 @@ namespace PJLinkTEST4CNT
                     // follow a uniform distribution.
                     for (int lp = 0; lp < Random(0, 32); lp ++)
                         {
-                        list_Inst.Items.Add("No." + (lp + 1).ToString() + "\t" + Cls_InputNumber.convGuiNum2InputNum(Random(1, 5), Random(1, 36)));
+                        list_Inst.Items.Add("No." + (lp + 1).ToString() + "\t" + Cls_InputNumber.convGuiNum2InputNum(Random(1, 5), Random(1, 35)));
                         }
                     break;
                 default:

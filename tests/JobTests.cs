@@ -36,6 +36,11 @@ namespace PJLinkTEST4.Tests
 			{
 				try
 				{
+					// Mono はフォームの Load 中、他スレッドのログ書き込みを UI スレッドへ回さないので、窓が出てから接続する
+					using (Process x = Process.Start(new ProcessStartInfo("xdotool", "search --sync --onlyvisible --name \"^PJLinkTEST4CNT \\(\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+					{
+						Assert.True(x.WaitForExit(30000), "no window");
+					}
 					Client c = null;
 					Emulator.Until(() => { try { c = new Client(port); return true; } catch (SocketException) { return false; } }, 30000);
 					using (c)
@@ -232,6 +237,7 @@ namespace PJLinkTEST4.Tests
 				{
 					Assert.Equal("%1NAME=Hall A", c.Ask("%1NAME ?"));
 					Assert.Equal("%1CLSS=1", c.Ask("%1CLSS ?"));
+					Assert.Equal("%1INST=11 21 31 32 51 3A", c.Ask("%1INST ?"));
 					Assert.Equal("%2SNUM=ERR1", c.Ask("%2SNUM ?"));
 				}
 				e.OkDialog("menu_S_Projector", "Frm_Projector", f => Emulator.Ctl<RadioButton>(f, "radio_class2").Checked = true);
@@ -285,7 +291,7 @@ namespace PJLinkTEST4.Tests
 				e.Click("btnStatistics", false);
 				Frm_Result r = (Frm_Result)e.Open("Frm_Result");
 				Assert.Equal(new[] { 1, 1, 1, 0, 1, 0 }, new[] { r.Err1cnt, r.Err2cnt, r.Err3cnt, r.Err4cnt, r.ErrAcnt, r.Sockfailcnt });
-				Assert.True(r.ResponseMin <= r.ResponseMax && r.ResponseMax < 2, r.ResponseMin + " " + r.ResponseAve + " " + r.ResponseMax);
+				Assert.True(r.ResponseMin <= r.ResponseAve && r.ResponseAve <= r.ResponseMax && r.ResponseMax < 2, r.ResponseMin + " " + r.ResponseAve + " " + r.ResponseMax);
 				Assert.Contains("ERRA : 1", e.Ui(() => Emulator.Ctl<Label>(r, "lbl_result").Text));
 				e.Ui(() => r.Close());
 			}

@@ -431,6 +431,11 @@ namespace PJLinkTEST4CNT
 				svSetup.SoftwareVersion = f.SoftwareVersion;
 
                 svSetup.INSTINNM = f.convString2INSTINNM();
+                list_Inst.Items.Clear();
+                foreach (string pair in svSetup.INSTINNM.Keys)
+                {
+					list_Inst.Items.Add("No." + (list_Inst.Items.Count + 1).ToString() + "\t" + pair.ToString());
+                }
                 svSetup.InputResolution = f.getInputResolution();
                 svSetup.RecommendedResolution = f.RecommendedResolution;
                 svSetup.FilterUsageTimeValid = f.FilterUsageTimeValid;
@@ -606,7 +611,7 @@ namespace PJLinkTEST4CNT
 				f.ResponseMin = Convert.ToDouble(ResponseMin) / 1000;
                 if(ResponseCnt > 0){
     				f.ResponseAve = Convert.ToDouble(ResponseTotal) / ResponseCnt / 1000;
-                    f.ResponseAve = Math.Round(f.ResponseAve);
+                    f.ResponseAve = Math.Round(f.ResponseAve, 3);
                 }
                 f.ResponseMax = Convert.ToDouble(ResponseMax) / 1000;
 				f.Response2cnt = Response2cnt;

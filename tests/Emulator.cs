@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -280,6 +282,44 @@ namespace PJLinkTEST4.Tests
 		public void Dispose()
 		{
 			c.Close();
+		}
+	}
+
+	/// <summary>
+	/// ハードウェアアドレスのない動作中のアダプタ（VPN などの tun。root で動かし、閉じると消える）
+	/// </summary>
+	public sealed class TunAdapter : IDisposable
+	{
+		[DllImport("libc")]
+		private static extern int open(string path, int flags);
+		[DllImport("libc")]
+		private static extern int ioctl(int fd, uint request, byte[] ifreq);
+		[DllImport("libc")]
+		private static extern int close(int fd);
+
+		private int fd;
+
+		public TunAdapter(string name)
+		{
+			fd = open("/dev/net/tun", 2);	// O_RDWR
+			byte[] ifreq = new byte[40];
+			Encoding.ASCII.GetBytes(name).CopyTo(ifreq, 0);
+			ifreq[16] = 0x01;	// IFF_TUN
+			ifreq[17] = 0x10;	// IFF_NO_PI
+			Assert.Equal(0, ioctl(fd, 0x400454ca, ifreq));	// TUNSETIFF
+			using (Process p = Process.Start(new ProcessStartInfo("ip", "link set " + name + " up") { UseShellExecute = false }))
+			{
+				p.WaitForExit();
+				Assert.Equal(0, p.ExitCode);
+			}
+			// キャリアを一度切って戻すと動作中（operstate up）になる
+			Assert.Equal(0, ioctl(fd, 0x400454e2, new byte[4]));	// TUNSETCARRIER 0
+			Assert.Equal(0, ioctl(fd, 0x400454e2, new byte[] { 1, 0, 0, 0 }));	// TUNSETCARRIER 1
+		}
+
+		public void Dispose()
+		{
+			close(fd);
 		}
 	}
 

@@ -141,6 +141,7 @@ namespace PJLinkTEST4.Tests
 			using (Emulator e = new Emulator())
 			using (UdpCapture cap = new UdpCapture())
 			using (UdpClient u = new UdpClient())
+			using (TunAdapter tun = new TunAdapter("pjltun0"))	// MAC アドレスのないアダプタは除いて答える
 			{
 				byte[] srch = Encoding.ASCII.GetBytes("%2SRCH\r");
 				u.Send(srch, srch.Length, "127.0.0.1", e.Port);

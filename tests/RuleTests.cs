@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using PJLinkTEST4CNT;
 using PJLinkTEST4common;
@@ -84,30 +85,38 @@ namespace PJLinkTEST4.Tests
 		public void Class1_ErrorsAndMuteBits()
 		{
 			using (Emulator e = new Emulator())
-			using (Client c = new Client(e.Port))
 			{
-				Assert.Equal("%1ABCD=ERR1", c.Ask("%1ABCD ?"));
-				Assert.Equal("%1POWR=ERR1", c.Ask("%1POWR?"));
-				Assert.Equal("%1SNUM=ERR1", c.Ask("%1SNUM ?"));
-				Assert.Equal("%1NAME=ERR1", c.Ask("%1NAME x"));
-				Assert.Equal("%1POWR=ERR2", c.Ask("%1POWR 2"));
-				Assert.Equal("%1INPT=ERR2", c.Ask("%1INPT 71"));
-				Assert.Equal("%1AVMT=ERR2", c.Ask("%1AVMT 41"));
-				Assert.Equal("%1AVMT=ERR2", c.Ask("%1AVMT 12"));
-				Assert.Equal("%1AVMT=OK", c.Ask("%1AVMT 31"));
-				Assert.Equal("%1AVMT=31", c.Ask("%1AVMT ?"));
-				Assert.Equal("%1AVMT=OK", c.Ask("%1AVMT 20"));
-				Assert.Equal("%1AVMT=11", c.Ask("%1AVMT ?"));
-				Assert.Equal("%1AVMT=OK", c.Ask("%1AVMT 10"));
-				Assert.Equal("%1AVMT=30", c.Ask("%1AVMT ?"));
-				Assert.Equal("%1AVMT=OK", c.Ask("%1AVMT 21"));
-				Assert.Equal("%1AVMT=21", c.Ask("%1AVMT ?"));
-				e.Ui(() => e.Get<RadioButton>("radio_pjunavailable").Checked = true);
-				Assert.Equal("%1POWR=ERR3", c.Ask("%1POWR ?"));
-				Assert.Equal("%2SNUM=ERR3", c.Ask("%2SNUM ?"));
-				e.Ui(() => e.Get<RadioButton>("radio_pjfailure").Checked = true);
-				Assert.Equal("%1POWR=ERR4", c.Ask("%1POWR ?"));
-				Assert.Equal("%2SNUM=ERR4", c.Ask("%2SNUM ?"));
+				using (Client c = new Client(e.Port))
+				{
+					Assert.Equal("%1ABCD=ERR1", c.Ask("%1ABCD ?"));
+					Assert.Equal("%1POWR=ERR1", c.Ask("%1POWR?"));
+					Assert.Equal("%1SNUM=ERR1", c.Ask("%1SNUM ?"));
+					Assert.Equal("%1NAME=ERR1", c.Ask("%1NAME x"));
+					Assert.Equal("%1POWR=ERR2", c.Ask("%1POWR 2"));
+					Assert.Equal("%1INPT=ERR2", c.Ask("%1INPT 71"));
+					Assert.Equal("%1AVMT=ERR2", c.Ask("%1AVMT 41"));
+					Assert.Equal("%1AVMT=ERR2", c.Ask("%1AVMT 12"));
+					Assert.Equal("%1AVMT=OK", c.Ask("%1AVMT 31"));
+					Assert.Equal("%1AVMT=31", c.Ask("%1AVMT ?"));
+					Assert.Equal("%1AVMT=OK", c.Ask("%1AVMT 20"));
+					Assert.Equal("%1AVMT=11", c.Ask("%1AVMT ?"));
+					Assert.Equal("%1AVMT=OK", c.Ask("%1AVMT 10"));
+					Assert.Equal("%1AVMT=30", c.Ask("%1AVMT ?"));
+					Assert.Equal("%1AVMT=OK", c.Ask("%1AVMT 21"));
+					Assert.Equal("%1AVMT=21", c.Ask("%1AVMT ?"));
+					Assert.Equal("ERR1", c.Ask("PJLINK"));
+					Assert.Equal("ERR1", c.Ask("%1"));
+					Assert.Null(c.Ask("%1POWR x"));	// 解析できないパラメタは接続を閉じる
+				}
+				using (Client c = new Client(e.Port))	// そのあとの接続も受け付ける
+				{
+					e.Ui(() => e.Get<RadioButton>("radio_pjunavailable").Checked = true);
+					Assert.Equal("%1POWR=ERR3", c.Ask("%1POWR ?"));
+					Assert.Equal("%2SNUM=ERR3", c.Ask("%2SNUM ?"));
+					e.Ui(() => e.Get<RadioButton>("radio_pjfailure").Checked = true);
+					Assert.Equal("%1POWR=ERR4", c.Ask("%1POWR ?"));
+					Assert.Equal("%2SNUM=ERR4", c.Ask("%2SNUM ?"));
+				}
 			}
 		}
 
@@ -223,6 +232,13 @@ namespace PJLinkTEST4.Tests
 				{
 					Assert.Equal("%1LAMP= 200 0", c.Ask("%1LAMP ?"));
 				}
+				// 1 時間ごとの加算: 数値でない行はそのまま残し、ほかの行を加算する
+				e.Ui(() => e.Get<TextBox>("txt_Lamp").Text = "x 1\r\n200 0");
+				MethodInfo tick = typeof(Frm_Main).GetMethod("timer_lamptime_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
+				Task hour = Task.Run(() => tick.Invoke(e.Form, new object[] { null }));
+				Assert.Equal("PJLinkTEST4CNT (LAMP)", e.CloseMessageBox());
+				hour.Wait();
+				Assert.Equal("x 1\r\n201 0", e.Ui(() => e.Get<TextBox>("txt_Lamp").Text));
 			}
 		}
 

@@ -520,13 +520,17 @@ namespace PJLinkTEST4CNT
 				string[] splitLine;
 				for(int i = 0; i < txt_Lamp.Lines.Length; i ++){
 					splitLine = txt_Lamp.Lines[i].Split(new char[] {' '});
-					tmptime = int.Parse(splitLine[0]);
-					// Lamp hours increase by one only between 1 and 99998. 0 stays 0 and 99999 is
-					// the 5-digit limit.
-					if(tmptime > 0 && tmptime < 99999){
-						tmptime ++;
+					if(splitLine.Length < 2 || !int.TryParse(splitLine[0], out tmptime)){
+						// 「時間 状態」でない行（空行を含む）は加算せずそのまま残す
+						up_text += txt_Lamp.Lines[i];
+					}else{
+						// Lamp hours increase by one only between 1 and 99998. 0 stays 0 and 99999 is
+						// the 5-digit limit.
+						if(tmptime > 0 && tmptime < 99999){
+							tmptime ++;
+						}
+						up_text += tmptime.ToString() + " " + splitLine[1];
 					}
-					up_text += tmptime.ToString() + " " + splitLine[1];
 					if(i < txt_Lamp.Lines.Length - 1){
 						up_text += "\r\n";
 					}
@@ -763,11 +767,12 @@ namespace PJLinkTEST4CNT
             DelegateFilterUsageTime = new TimerCallback(timerFilterUsageTime_Tick);
             timerFilterUsageTime = new System.Threading.Timer(DelegateFilterUsageTime, null, -1, -1);
 
+            FileStream fs = null;
             try
 			{
 				XmlSerializer xml = new XmlSerializer(typeof(Cls_SerializeItem));
 
-				FileStream fs = new FileStream(InitialFileName, FileMode.Open);
+				fs = new FileStream(InitialFileName, FileMode.Open);
 				XmlTextReader xmlTr = new XmlTextReader(fs);
 
 				if(xml.CanDeserialize(xmlTr)){
@@ -822,6 +827,7 @@ namespace PJLinkTEST4CNT
 					cmbFreeze.DataSource = SI.arr_freeze;
 
 					ReadPJF();
+					if(IsDisposed){ return; }	// .pjf を選ばずに閉じた場合はサーバを起動しない
 
 					this.Text = C_AppName + " (" + Path.GetFileName(SI.PjfFileName) + ")";
 
@@ -849,6 +855,11 @@ namespace PJLinkTEST4CNT
 				MessageBox.Show("Reading of a file went wrong." + "\r\n" + exps.Message, "File Read Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				Close();
 			}
+            finally
+            {
+                // 読込に失敗しても設定ファイルを閉じる
+                if(fs != null){ fs.Close(); }
+            }
 		}
 
 		private void ReadPJF()
@@ -863,6 +874,7 @@ namespace PJLinkTEST4CNT
 				}else{
 					MessageBox.Show("File is not found" + "\r\n" + SI.PjfFileName, "File Not Find", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					Close();
+					return;
 				}
 			}
 			menu_F_Save.Enabled = true;
@@ -986,11 +998,9 @@ namespace PJLinkTEST4CNT
 			timer_stchange.Dispose();
 			timer_lamptime.Dispose();
 			timer_responsetime.Dispose();
-            // The filter timer is disposed only when it was enabled. Otherwise the timer object is
-            // left as it is.
-            if (svSetup.FilterUsageTimeValid) {
-                timerFilterUsageTime.Dispose();
-            }
+            // The filter timer is disposed whether or not it is enabled now: it may have been
+            // started before "Valid" was turned off.
+            timerFilterUsageTime.Dispose();
 
             // サーバ処理終了
             bRunningTcp = false;
@@ -1051,6 +1061,10 @@ namespace PJLinkTEST4CNT
 		{
 			Byte[] RecBuff = new Byte[1024];
 			string str_hash = "";
+			bool bListening = false;
+			// 接続中の例外（切断・解析エラー）のあとも、待受ソケットが開いている間は次の接続を待つ
+			do
+			{
             try
             {
                 string recmessage;
@@ -1058,14 +1072,17 @@ namespace PJLinkTEST4CNT
                 IPEndPoint ipLocalEnd = new IPEndPoint(IPAddress.IPv6Any, svSetup.PortNo);
                 System.TimeSpan ts;
 
-                //　IPv6 受信専用ソケット生成
-                AcceptSocket = new Socket(AddressFamily.InterNetworkV6, SocketType.Stream, ProtocolType.Tcp);
-                // Setting IPv6Only to 0 makes the socket dual-stack, so IPv4 clients are accepted
-                // as IPv4-mapped addresses on the same port.
-                AcceptSocket.SetSocketOption(SocketOptionLevel.IPv6, SocketOptionName.IPv6Only, 0);
-                AcceptSocket.Bind(ipLocalEnd);
-                AcceptSocket.Listen(10);
-                bRunningTcp = true;
+                if(!bListening){
+                    //　IPv6 受信専用ソケット生成
+                    AcceptSocket = new Socket(AddressFamily.InterNetworkV6, SocketType.Stream, ProtocolType.Tcp);
+                    // Setting IPv6Only to 0 makes the socket dual-stack, so IPv4 clients are accepted
+                    // as IPv4-mapped addresses on the same port.
+                    AcceptSocket.SetSocketOption(SocketOptionLevel.IPv6, SocketOptionName.IPv6Only, 0);
+                    AcceptSocket.Bind(ipLocalEnd);
+                    AcceptSocket.Listen(10);
+                    bRunningTcp = true;
+                    bListening = true;
+                }
                 while (bRunningTcp)
                 {
 					// While Comm_nonguaranteedFlag is set (after power-on, for Nonguaranteed
@@ -1127,7 +1144,7 @@ namespace PJLinkTEST4CNT
 										// Only the bytes currently available are read, up to the
 										// buffer length. A command split across two chunks is
 										// handled as two pieces.
-										bytes = ListenSocket.Receive(RecBuff, ListenSocket.Available, SocketFlags.None);
+										bytes = ListenSocket.Receive(RecBuff, Math.Min(ListenSocket.Available, RecBuff.Length), SocketFlags.None);
 										if(bytes > 0){
 											lock(this)
 											{
@@ -1146,13 +1163,12 @@ namespace PJLinkTEST4CNT
 												}
                                                 timer_commtimeout.Change(-1, -1);
                                                 // This is used as a one-shot if: a chunk with no CR
-                                                // gets a single ERR1 reply, appended to the previous
-                                                // sendmessage.
+                                                // gets a single ERR1 reply.
                                                 while (recmessage.IndexOf("\r") < 0)
                                                 {
                                                     //command error.
                                                     WriteLog("Not PJLink Command!!!\r\n");
-                                                    sendmessage = sendmessage + "ERR1";
+                                                    sendmessage = "ERR1";
                                                     TCPSend();
                                                     break;
                                                 }
@@ -1285,6 +1301,7 @@ namespace PJLinkTEST4CNT
 				WriteLog("Disconnect!!!\r\n");
 				WriteLog("Error!!::" + exps.StackTrace  + "\r\n");
             }
+			} while(bListening && bRunningTcp && AcceptSocket != null);
 		}
 
 		//----------------------------------
@@ -1381,7 +1398,7 @@ namespace PJLinkTEST4CNT
 			// A 9-character "PJLINK 2?" style request is the start of the second authentication
 			// scheme. It is answered with a new 16-character random string only when HashAlgorithm
 			// is 0; otherwise the ErrorHandling setting chooses which fault to simulate.
-			if(recmsg.Substring(0, 6).ToUpper() == "PJLINK" && recmsg.Substring(7, 1) == "2" && recmsg.Length == 9){
+			if(recmsg.Length == 9 && recmsg.Substring(0, 6).ToUpper() == "PJLINK" && recmsg.Substring(7, 1) == "2"){
 				if(svSetup.HashAlgorithm != 0){
 					switch(svSetup.ErrorHandling){
 						case 0:
@@ -1462,7 +1479,13 @@ namespace PJLinkTEST4CNT
 			// エコーバックしたパスワードハッシュ
 			i1 = recmsg.IndexOf("%");
 			// Everything before the first "%" is taken as the echoed password hash, and recmsg
-			// keeps only the command part. If there is no "%", i1 is -1 and Substring throws.
+			// keeps only the command part. A line with no "%", or too short for a command code,
+			// is answered with ERR1.
+			if(i1 < 0 || recmsg.Length < i1 + 6){
+				// コマンドエラー
+				WriteLog("Not PJLink Command!!!\r\n");
+				return("ERR1");
+			}
 			string equalpass = recmsg.Substring(0, i1);
 			recmsg = recmsg.Substring(i1);
 			if(ErrTransFlag){
@@ -2095,6 +2118,12 @@ namespace PJLinkTEST4CNT
             }
             catch (SocketException excpt)
             {
+                // 受信ソケットを閉じ、次の起動でポートを使えるようにする
+                if (socketUdpMC != null)
+                {
+                    socketUdpMC.Close();
+                    socketUdpMC = null;
+                }
                 MessageBox.Show("An UDP search Exception has occurred!" + excpt.ToString());
             }
             sw.Stop();
@@ -2436,11 +2465,13 @@ namespace PJLinkTEST4CNT
 		{
 			timer_responsetime.Change(-1, -1);
 			Monitor.Enter(q_send);
-			// One queued reply is sent per tick, in order. If several commands were queued, each
-			// further Change call restarts the timer, so replies can leave later than TestWait.
-			sendmessage = q_send.Dequeue().ToString();
+			// Every queued reply is sent per tick, in order: each queued command restarts the
+			// timer, so the last tick sends them all.
+			while(q_send.Count > 0){
+				sendmessage = q_send.Dequeue().ToString();
+				this.TCPSend();
+			}
 			Monitor.Exit(q_send);
-			this.TCPSend();
 		}
 
 		#endregion

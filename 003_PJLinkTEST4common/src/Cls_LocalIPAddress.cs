@@ -83,8 +83,11 @@ namespace PJLinkTEST4common
                     // XXXXXXXXXXXXをXX:XX:XX:XX:XX:XXに変換して返す
                     string tempAd = netIF.GetPhysicalAddress().ToString();
 
-                    // This assumes a 12-digit address. A shorter PhysicalAddress string makes
-                    // Substring throw.
+                    // 12桁でないハードウェアアドレス（ダイヤルアップ・一部の仮想アダプタ）は除く
+                    if (tempAd.Length != 12)
+                    {
+                        continue;
+                    }
                     listMacAddress.Add(tempAd.Substring(0, 2) + ":" +
                                        tempAd.Substring(2, 2) + ":" +
                                        tempAd.Substring(4, 2) + ":" +
@@ -123,6 +126,11 @@ namespace PJLinkTEST4common
                                 // XXXXXXXXXXXXをXX:XX:XX:XX:XX:XXに変換して返す
                                 string tempAd = netIF.GetPhysicalAddress().ToString();
 
+                                // 12桁でないハードウェアアドレスのアダプタは除く
+                                if (tempAd.Length != 12)
+                                {
+                                    continue;
+                                }
                                 // Only the first interface that owns curIPA is used.
                                 return tempAd.Substring(0, 2) + ":" +
                                         tempAd.Substring(2, 2) + ":" +

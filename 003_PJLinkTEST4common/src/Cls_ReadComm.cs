@@ -35,17 +35,18 @@ namespace PJLinkTEST4common
 			if(File.Exists(rfile)){
 				try{
 					reader = new StreamReader(rfile);
-					// Reading before peeking adds one null entry for an empty file.
-					while (true){
+					while (reader.Peek() != -1){
 						strCommface.Add(reader.ReadLine());
-						if(reader.Peek()==-1){
-							break;
-						}
 					}
 					reader.Close();
 					return strCommface;	
 				}
 				catch(Exception e){
+					// 読込途中の失敗でもファイルを閉じ、空の一覧を返す
+					if(reader != null){
+						reader.Close();
+					}
+					strCommface.Clear();
 					return strCommface;
 				}
 

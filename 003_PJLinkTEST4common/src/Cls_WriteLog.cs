@@ -36,6 +36,12 @@ namespace PJLinkTEST4common
 				return true;
 			}
 			catch(Exception e){
+				// 書込みに失敗してもファイルを閉じる（閉じる際の例外は無視する）
+				try{
+					if(writer != null){
+						writer.Close();
+					}
+				}catch(Exception){}
 				return false;
 			}
 	

@@ -46,9 +46,7 @@ namespace PJLinkTEST4common {
         /// <returns></returns>
         public override string ToString()
         {
-            // This returns the number, not statusName. Whatever displays this object shows the
-            // value unless it is told to use statusName.
-            return ItemValue.ToString();
+            return ItemName;
         }
     }
 }

@@ -434,7 +434,7 @@ namespace PJLinkTEST4CNT
                 list_Inst.Items.Clear();
                 foreach (string pair in svSetup.INSTINNM.Keys)
                 {
-					list_Inst.Items.Add("No." + (list_Inst.Items.Count + 1).ToString() + "\t" + pair.ToString());
+					list_Inst.Items.Add("No." + (list_Inst.Items.Count + 1).ToString() + "\t" + pair);
                 }
                 svSetup.InputResolution = f.getInputResolution();
                 svSetup.RecommendedResolution = f.RecommendedResolution;
@@ -537,7 +537,6 @@ namespace PJLinkTEST4CNT
 				}
 				txt_Lamp.Text = up_text;
 			}
-			index = 0;
 			try{
 				bool valid = false;
 				string state_s = "";
@@ -742,7 +741,7 @@ namespace PJLinkTEST4CNT
 
 		private void cmbFreeze_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			svSetup.Freeze = ((Convert.ToByte(cmbFreeze.SelectedValue.ToString()) == 1) ? true : false);
+			svSetup.Freeze = (Convert.ToByte(cmbFreeze.SelectedValue.ToString()) == 1);
 			txtFreeze.Text = cmbFreeze.GetItemText(cmbFreeze.SelectedItem);
 		}
 
@@ -908,11 +907,11 @@ namespace PJLinkTEST4CNT
 			cmb_Inptnum.Items.Clear();
 			// This fills the input-number list with 1-9 and then A-Z (35 entries), so
 			// SelectedIndex is the number index minus one.
-			for (int i = (int)'1'; i <= (int)'9'; i++)
+			for (int i = '1'; i <= '9'; i++)
 			{
 				cmb_Inptnum.Items.Add((char)i);
 			}
-			for (int i = (int)'A'; i <= (int)'Z'; i++)
+			for (int i = 'A'; i <= 'Z'; i++)
 			{
 				cmb_Inptnum.Items.Add((char)i);
 			}
@@ -961,7 +960,7 @@ namespace PJLinkTEST4CNT
             list_Inst.Items.Clear();
             foreach (string pair in svSetup.INSTINNM.Keys)
             {
-				list_Inst.Items.Add("No." + dataIndex.ToString() + "\t" + pair.ToString());
+				list_Inst.Items.Add("No." + dataIndex.ToString() + "\t" + pair);
                 dataIndex++;
             }
             if (svSetup.INSTINNM.TryGetValue(svDisp.inpt_status, out string terminalName))
@@ -1162,15 +1161,13 @@ namespace PJLinkTEST4CNT
 													timer_lamptime_Tick(ts);
 												}
                                                 timer_commtimeout.Change(-1, -1);
-                                                // This is used as a one-shot if: a chunk with no CR
-                                                // gets a single ERR1 reply.
-                                                while (recmessage.IndexOf("\r") < 0)
+                                                // A chunk with no CR gets a single ERR1 reply.
+                                                if (recmessage.IndexOf("\r") < 0)
                                                 {
                                                     //command error.
                                                     WriteLog("Not PJLink Command!!!\r\n");
                                                     sendmessage = "ERR1";
                                                     TCPSend();
-                                                    break;
                                                 }
                                                 // One received chunk may hold several CR-terminated
                                                 // commands. Each one is cut off, handled, and
@@ -1373,12 +1370,11 @@ namespace PJLinkTEST4CNT
 			string[] sp = new string[1];
 
 			// レスポンス文字列
-			string sendmsg = "";
+			string sendmsg2 = "";
 
 			// コマンド解析
 			string ccd = "";	// コマンドコード
 			string act = "";	// パラメタ
-			string sendmsg2 = "";
 			int i1 = 0;
 			int i2 = 0;
 			bool ErrTransFlag = false;
@@ -1651,9 +1647,7 @@ namespace PJLinkTEST4CNT
 												// 1 for audio mute. "31" sets both bits to 1 (value
 												// 3), and "20" clears only bit 1.
 												if(i1 == 3){
-													svDisp.avmt_status_bit = ((byte)i2);
-													svDisp.avmt_status_bit = (byte)((byte)svDisp.avmt_status_bit << 1);
-													svDisp.avmt_status_bit = (byte)(svDisp.avmt_status_bit + i2);
+													svDisp.avmt_status_bit = (byte)((i2 << 1) + i2);
 												}else if(i1 == 2){
 													// 音声ミュート状態制御
 													i2 = i2 << 1;
@@ -1703,8 +1697,7 @@ namespace PJLinkTEST4CNT
 										for(int index = 0; index < svDisp.lamp_status_arr.Count; index ++){
 											sendmsg2 = sendmsg2 + svDisp.lamp_status_arr[index] + " ";
 										}
-										char[] trimChars = " ".ToCharArray();
-										sendmsg2 = sendmsg2.TrimEnd(trimChars);
+										sendmsg2 = sendmsg2.TrimEnd(' ');
 									}else{
 										// コマンドエラー
 										sendmsg2 = sendmsg2 + "ERR1";
@@ -1769,7 +1762,7 @@ namespace PJLinkTEST4CNT
 								case "CLSS":	// クラス
 									if(act.Substring(0, 1) == "?"){
 										// クラス
-										sendmsg2 = sendmsg2 + ((svSetup.pjClass2 == true) ? "2" : "1");
+										sendmsg2 = sendmsg2 + (svSetup.pjClass2 ? "2" : "1");
 									}else{
 										// コマンドエラー
 										sendmsg2 = sendmsg2 + "ERR1";
@@ -1957,7 +1950,7 @@ namespace PJLinkTEST4CNT
                                         i2 = int.Parse(act.Substring(0, 1));
                                         if(i2 == 0 || i2 == 1)
                                         {
-                                            svSetup.Freeze = (i2 == 1) ? true : false;
+                                            svSetup.Freeze = (i2 == 1);
                                             cmbFreeze.SelectedValue = i2;
                                             sendmsg2 = sendmsg2 + "OK";
                                         }else{
@@ -2330,9 +2323,7 @@ namespace PJLinkTEST4CNT
 				if(n2 > 255){
 					// 2バイトで抽出する
 					for(byte lp = 0; lp < data.Length; lp += 2){
-						data2 = (int)data[lp];
-						data2 = data2 * 255;
-						data2 = data2 + (int)data[lp + 1];
+						data2 = data[lp] * 255 + data[lp + 1];
 						if(n1 <= data2 && data2 <= n2){
 							// 抽出した乱数データが範囲内の場合
 							flag = false;
@@ -2342,7 +2333,7 @@ namespace PJLinkTEST4CNT
 				}else{
 					// 1バイトで抽出する
 					for(byte lp = 0; lp < data.Length; lp ++){
-						data2 = (int)data[lp];
+						data2 = data[lp];
 						if(n1 <= data2 && data2 <= n2){
 							// 抽出した乱数データが範囲内の場合
 							flag = false;
@@ -2392,9 +2383,7 @@ namespace PJLinkTEST4CNT
                     i1 = Random(1, 3);
                     if(i1 == 3){
                         // 0 -> 30, 1 -> 31
-                        i1 = Random(0, 1);
-                        i1 = 30 + i1;
-                        cmb_Avmt.SelectedValue = i1;
+                        cmb_Avmt.SelectedValue = 30 + Random(0, 1);
                         }
                     else
                     {
@@ -2468,7 +2457,7 @@ namespace PJLinkTEST4CNT
 			// Every queued reply is sent per tick, in order: each queued command restarts the
 			// timer, so the last tick sends them all.
 			while(q_send.Count > 0){
-				sendmessage = q_send.Dequeue().ToString();
+				sendmessage = q_send.Dequeue();
 				this.TCPSend();
 			}
 			Monitor.Exit(q_send);

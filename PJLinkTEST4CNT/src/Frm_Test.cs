@@ -91,9 +91,7 @@ namespace PJLinkTEST4CNT
 			// leaves all five properties as they were.
 			try
 			{
-				int work = 0;
-
-				work = int.Parse(txt_nonguaranteed.Text);
+				int work = int.Parse(txt_nonguaranteed.Text);
 
 				// Codes must match the switch in Frm_Test_Load: 0 = ON, 1 = OFF, 2 = Random.
 				if (radio_Auth_on.Checked) {

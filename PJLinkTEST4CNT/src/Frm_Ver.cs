@@ -35,7 +35,7 @@ namespace PJLinkTEST4CNT
 		private void Frm_Ver_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// KeyPreview is true, so the form receives Escape even while the OK button has focus.
-			if (e.KeyCode.ToString().Equals("Escape"))
+			if (e.KeyCode == Keys.Escape)
 			{
 				this.Close();	// 終了
 			}

@@ -1,4 +1,3 @@
-using PJLinkTEST4common;
 using System;
 
 namespace PJLinkTEST4common

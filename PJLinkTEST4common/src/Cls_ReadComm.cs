@@ -41,7 +41,7 @@ namespace PJLinkTEST4common
 					reader.Close();
 					return strCommface;	
 				}
-				catch(Exception e){
+				catch(Exception){
 					// 読込途中の失敗でもファイルを閉じ、空の一覧を返す
 					if(reader != null){
 						reader.Close();

@@ -35,7 +35,7 @@ namespace PJLinkTEST4common
 				writer.Close();
 				return true;
 			}
-			catch(Exception e){
+			catch(Exception){
 				// 書込みに失敗してもファイルを閉じる（閉じる際の例外は無視する）
 				try{
 					if(writer != null){

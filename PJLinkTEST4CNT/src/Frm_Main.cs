@@ -479,19 +479,19 @@ namespace PJLinkTEST4CNT
 
 		private void radio_pjnormal_CheckedChanged(object sender, System.EventArgs e)
 		{
-			svDisp.pjCondition = (byte)0;
+			svDisp.pjCondition = Cls_Constant.C_Pj_normal;
 			txt_ProCon.Text = radio_pjnormal.Tag.ToString();
 		}
 
 		private void radio_pjunavailable_CheckedChanged(object sender, System.EventArgs e)
 		{
-			svDisp.pjCondition = (byte)1;
+			svDisp.pjCondition = Cls_Constant.C_Pj_unavailable;
 			txt_ProCon.Text = radio_pjunavailable.Tag.ToString();
 		}
 
 		private void radio_pjfailure_CheckedChanged(object sender, System.EventArgs e)
 		{
-			svDisp.pjCondition = (byte)2;
+			svDisp.pjCondition = Cls_Constant.C_Pj_failure;
 			txt_ProCon.Text = radio_pjfailure.Tag.ToString();
 		}
 
@@ -589,7 +589,7 @@ namespace PJLinkTEST4CNT
 				MessageBox.Show("It is not inputted in an effective form." + "\r\n" + "No." + (index + 1).ToString() + "\r\n" + exps.StackTrace  + "\r\n");
 			}
 			finally{
-				timer_lamptime.Change(3600000, 3600000);
+				timer_lamptime.Change(C_lamptime, C_lamptime);
 				prevlampTime = System.DateTime.Now;
 			}
 		}
@@ -661,7 +661,7 @@ namespace PJLinkTEST4CNT
 			txt_Powr.Text = cmb_Powr.GetItemText(cmb_Powr.SelectedItem);
 			// Power value 1 starts the non-guaranteed period: for Nonguaranteed seconds, TCP
 			// accept and receive are paused.
-			if(svDisp.powr_status == 1){
+			if(svDisp.powr_status == Cls_Constant.C_Powr_on){
 				Comm_nonguaranteedFlag = true;
 				timer_nonguaranteed.Change(svSetup.Nonguaranteed * 1000, -1);
 			}
@@ -741,7 +741,7 @@ namespace PJLinkTEST4CNT
 
 		private void cmbFreeze_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			svSetup.Freeze = (Convert.ToByte(cmbFreeze.SelectedValue.ToString()) == 1);
+			svSetup.Freeze = (Convert.ToByte(cmbFreeze.SelectedValue.ToString()) == Cls_Constant.C_Freeze_on);
 			txtFreeze.Text = cmbFreeze.GetItemText(cmbFreeze.SelectedItem);
 		}
 
@@ -887,11 +887,11 @@ namespace PJLinkTEST4CNT
 			svDisp = svStatus.Disp;
 
 			// プロジェクタ状態
-			if(svDisp.pjCondition == 0){
+			if(svDisp.pjCondition == Cls_Constant.C_Pj_normal){
 				radio_pjnormal.Checked = true;
-			}else if(svDisp.pjCondition == 1){
+			}else if(svDisp.pjCondition == Cls_Constant.C_Pj_unavailable){
 				radio_pjunavailable.Checked = true;
-			}else if(svDisp.pjCondition == 2){
+			}else if(svDisp.pjCondition == Cls_Constant.C_Pj_failure){
 				radio_pjfailure.Checked = true;
 			}
 
@@ -1095,13 +1095,13 @@ namespace PJLinkTEST4CNT
 						if(TotalTest){ prevTime = System.DateTime.Now; }	// 接続時の応答(PJLINK 0/1)の応答時間の起点
 						if(ListenSocket.Connected){
 							WriteLog("Connect TCP\r\n");
-							if(svSetup.Authentication == 0){
-								// 認証しない
-								AuthPwFlag = true;
-							}else if(svSetup.Authentication == 1){
+							if(svSetup.Authentication == Cls_Constant.C_On){
 								// 認証する
+								AuthPwFlag = true;
+							}else if(svSetup.Authentication == Cls_Constant.C_Off){
+								// 認証しない
 								AuthPwFlag = false;
-							}else if(svSetup.Authentication == 2){
+							}else if(svSetup.Authentication == Cls_Constant.C_Random){
 								// ランダムにする
 								if(Random(0, 1) == 1){
 									AuthPwFlag = true;
@@ -1113,7 +1113,7 @@ namespace PJLinkTEST4CNT
 								// 認証送信
 								// 暗号化パスワード送信
 								string randomchar = cls_Auth.StrRandom(4);
-								if(svSetup.HashAlgorithm == 1){
+								if(svSetup.HashAlgorithm == Cls_Constant.C_Md5){
 									// MD5方式
 									str_hash = cls_Auth.StrHash(randomchar + svSetup.Password);
 								}else{
@@ -1395,40 +1395,40 @@ namespace PJLinkTEST4CNT
 			// scheme. It is answered with a new 16-character random string only when HashAlgorithm
 			// is 0; otherwise the ErrorHandling setting chooses which fault to simulate.
 			if(recmsg.Length == 9 && recmsg.Substring(0, 6).ToUpper() == "PJLINK" && recmsg.Substring(7, 1) == "2"){
-				if(svSetup.HashAlgorithm != 0){
+				if(svSetup.HashAlgorithm != Cls_Constant.C_Sha256){
 					switch(svSetup.ErrorHandling){
-						case 0:
+						case Cls_Constant.C_Err_Ope1:
 							// コマンドエラー
 							WriteLog("PJLink Command Error!!!\r\n");
 							sendmsg2 = sendmsg2 + "PJLINK ERR1";
 							return(sendmsg2);
-						case 1:
+						case Cls_Constant.C_Err_Ope2:
 							// コマンドエラー
 							WriteLog("PJLink Command Error!!!\r\n");
 							sendmsg2 = sendmsg2 + "PJLINK ERR2";
 							return(sendmsg2);
-						case 2:
+						case Cls_Constant.C_Err_Ope3:
 							// 認証エラー
 							WriteLog("Password is wrong!\r\n");
 							sendmsg2 = sendmsg2 + "PJLINK ERRA";
 							return(sendmsg2);
-						case 3:
+						case Cls_Constant.C_Err_Ope4:
 							// データ返送
 							WriteLog("PJLink Command Error!!!\r\n");
 							sendmsg2 = recmsg;
 							return(sendmsg2);
-						case 4:
+						case Cls_Constant.C_Err_Ope5:
 							// 通信切断
 							AuthOKFlag = false;
 							if(ListenSocket != null){
 								ListenSocket.Close();
 							}
 							return(sendmsg2);
-						case 5:
+						case Cls_Constant.C_Err_Ope6:
 							// タイムアウト
 							Wait_CommTimeout = true;
 							return(sendmsg2);
-						case 6:
+						case Cls_Constant.C_Err_Ope7:
 							// 白コマンド
 							return(sendmsg2);
 						default:
@@ -1446,7 +1446,7 @@ namespace PJLinkTEST4CNT
 
 			hashCNT = "";
 			hashPJ = "";
-			if(svSetup.HashAlgorithm == 0){
+			if(svSetup.HashAlgorithm == Cls_Constant.C_Sha256){
 				// A message longer than 96 characters with "%" at index 96 is read as 32
 				// characters of controller random followed by a 64-character hash. The expected
 				// hash is SHA over randomPJ XORed with randomCNT, followed by the password.
@@ -1461,11 +1461,11 @@ namespace PJLinkTEST4CNT
 				}
 			}
 			// データ返送テストの場合、ランダムにエラーを返す処理を行う
-			if(svSetup.ErrTrans == 0){
+			if(svSetup.ErrTrans == Cls_Constant.C_On){
 				ErrTransFlag = true;
-			}else if(svSetup.ErrTrans == 1){
+			}else if(svSetup.ErrTrans == Cls_Constant.C_Off){
 				ErrTransFlag = false;
-			}else if(svSetup.ErrTrans == 2){
+			}else if(svSetup.ErrTrans == Cls_Constant.C_Random){
 				if(Random(0, 1) == 1){
 					ErrTransFlag = true;
 				}else{
@@ -1565,15 +1565,15 @@ namespace PJLinkTEST4CNT
 						// パラメタ
 						act = recmsg.Substring(i1 + 1);
 						// プロジェクタ状態
-						if(svDisp.pjCondition == 1){
+						if(svDisp.pjCondition == Cls_Constant.C_Pj_unavailable){
 							// 利用非可状態送信
 							sendmsg2 = sendmsg2 + "ERR3";
 							if(TotalTest){ Err3cnt ++; }
-						}else if(svDisp.pjCondition == 2){
+						}else if(svDisp.pjCondition == Cls_Constant.C_Pj_failure){
 							// 故障状態送信
 							sendmsg2 = sendmsg2 + "ERR4";
 							if(TotalTest){ Err4cnt ++; }
-						}else if(svDisp.pjCondition == 0){
+						}else if(svDisp.pjCondition == Cls_Constant.C_Pj_normal){
 							// ステータス解析
 							switch(ccd){
 								case "POWR":	// 電源
@@ -1585,7 +1585,7 @@ namespace PJLinkTEST4CNT
 										// throws on a non-digit, and the TCP thread's general
 										// catch then drops the connection.
 										i2 = byte.Parse(act.Substring(0, 1));
-										if(i2 == 1 || i2 == 0){
+										if(i2 == Cls_Constant.C_Powr_on || i2 == Cls_Constant.C_Powr_off){
 											//状態更新
 											cmb_Powr.SelectedValue = i2;
 											sendmsg2 = sendmsg2 + "OK";
@@ -1613,12 +1613,12 @@ namespace PJLinkTEST4CNT
 									}else{
 										//状態更新
 										Cls_InputNumber.convInputNum2GuiNum(act, out i1, out i2);
-										if(i1 == 1 || 
-											i1 == 2 || 
-											i1 == 3 || 
-											i1 == 4 ||
-											i1 == 5 ||
-											i1 == 6)
+										if(i1 == Cls_Constant.C_Inpt_rgb || 
+											i1 == Cls_Constant.C_Inpt_video || 
+											i1 == Cls_Constant.C_Inpt_digital || 
+											i1 == Cls_Constant.C_Inpt_strage ||
+											i1 == Cls_Constant.C_Inpt_network ||
+											i1 == Cls_Constant.C_Inpt_internal)
 										{
 											cmb_Inpt.SelectedValue = i1;
 											cmb_Inptnum.SelectedIndex = i2 - 1;
@@ -1638,17 +1638,17 @@ namespace PJLinkTEST4CNT
 										//状態更新
 										i1 = int.Parse(act.Substring(0, 1));
 										i2 = int.Parse(act.Substring(1, 1));
-										if(i1 >= 1 && i1 <= 3){
+										if(i1 >= Cls_Constant.C_Avmt_video && i1 <= Cls_Constant.C_Avmt_both){
 											// １：映像ミュート
 											// ２：音声ミュート
 											// ３：映像・音声ミュート
-											if(i2 == 1 || i2 == 0){
+											if(i2 == Cls_Constant.C_Avmt_on || i2 == Cls_Constant.C_Avmt_off){
 												// avmt_status_bit holds bit 0 for video mute and bit
 												// 1 for audio mute. "31" sets both bits to 1 (value
 												// 3), and "20" clears only bit 1.
-												if(i1 == 3){
+												if(i1 == Cls_Constant.C_Avmt_both){
 													svDisp.avmt_status_bit = (byte)((i2 << 1) + i2);
-												}else if(i1 == 2){
+												}else if(i1 == Cls_Constant.C_Avmt_sound){
 													// 音声ミュート状態制御
 													i2 = i2 << 1;
 													svDisp.avmt_status_bit = (byte)((svDisp.avmt_status_bit & ~0x02) | i2);
@@ -1797,15 +1797,15 @@ namespace PJLinkTEST4CNT
 						// パラメタ
 						act = recmsg.Substring(i1 + 1);
 						// プロジェクタ状態
-						if(svDisp.pjCondition == 1){
+						if(svDisp.pjCondition == Cls_Constant.C_Pj_unavailable){
 							// 利用非可状態送信
 							sendmsg2 = sendmsg2 + "ERR3";
 							if(TotalTest){ Err3cnt ++; }
-						}else if(svDisp.pjCondition == 2){
+						}else if(svDisp.pjCondition == Cls_Constant.C_Pj_failure){
 							// 故障状態送信
 							sendmsg2 = sendmsg2 + "ERR4";
 							if(TotalTest){ Err4cnt ++; }
-						}else if(svDisp.pjCondition == 0){
+						}else if(svDisp.pjCondition == Cls_Constant.C_Pj_normal){
 							// ステータス解析
 							switch(ccd){
 								case "INPT":	// 入力切替
@@ -1815,12 +1815,12 @@ namespace PJLinkTEST4CNT
 									}else{
 										//状態更新
 										Cls_InputNumber.convInputNum2GuiNum(act, out i1, out i2);
-										if (i1 == 1 ||
-											i1 == 2 ||
-											i1 == 3 ||
-											i1 == 4 ||
-											i1 == 5 ||
-											i1 == 6 )
+										if (i1 == Cls_Constant.C_Inpt_rgb ||
+											i1 == Cls_Constant.C_Inpt_video ||
+											i1 == Cls_Constant.C_Inpt_digital ||
+											i1 == Cls_Constant.C_Inpt_strage ||
+											i1 == Cls_Constant.C_Inpt_network ||
+											i1 == Cls_Constant.C_Inpt_internal )
 										{
 											cmb_Inpt.SelectedValue = i1;
 											cmb_Inptnum.SelectedIndex = i2 - 1;
@@ -1948,9 +1948,9 @@ namespace PJLinkTEST4CNT
                                         sendmsg2 = sendmsg2 + ((svSetup.Freeze) ? "1" : "0");
                                     }else{
                                         i2 = int.Parse(act.Substring(0, 1));
-                                        if(i2 == 0 || i2 == 1)
+                                        if(i2 == Cls_Constant.C_Freeze_off || i2 == Cls_Constant.C_Freeze_on)
                                         {
-                                            svSetup.Freeze = (i2 == 1);
+                                            svSetup.Freeze = (i2 == Cls_Constant.C_Freeze_on);
                                             cmbFreeze.SelectedValue = i2;
                                             sendmsg2 = sendmsg2 + "OK";
                                         }else{
@@ -2161,7 +2161,7 @@ namespace PJLinkTEST4CNT
         private void btnNotiPower_Click(object sender, EventArgs e)
         {
             // Power states 0 and 2 are reported as 0 and every other state as 1.
-            sendUdpText = "%2POWR=" + ((svDisp.powr_status == 0 || svDisp.powr_status == 2) ? "0" : "1") + "\r";
+            sendUdpText = "%2POWR=" + ((svDisp.powr_status == Cls_Constant.C_Powr_off || svDisp.powr_status == Cls_Constant.C_Powr_cool) ? "0" : "1") + "\r";
             threadUdp = new Thread(new ThreadStart(ThreadUdpNotification));
             threadUdp.IsBackground = true;
             threadUdp.Start();

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using PJLinkTEST4common;
 
 namespace PJLinkTEST4CNT
 {
@@ -95,46 +96,46 @@ namespace PJLinkTEST4CNT
 
 				// Codes must match the switch in Frm_Test_Load: 0 = ON, 1 = OFF, 2 = Random.
 				if (radio_Auth_on.Checked) {
-					this.Authentication = 0;
+					this.Authentication = Cls_Constant.C_On;
 				} else if (radio_Auth_off.Checked) {
-					this.Authentication = 1;
+					this.Authentication = Cls_Constant.C_Off;
 				} else if (radio_Auth_random.Checked) {
-					this.Authentication = 2;
+					this.Authentication = Cls_Constant.C_Random;
 				}
 				
 				// MD5 maps to 1 and SHA256 to 0, the reverse of their on-screen order. Keep this
 				// in step with the load switch.
 				if (radio_Hash_md5.Checked) {
-					this.HashAlgorithm = 1;
+					this.HashAlgorithm = Cls_Constant.C_Md5;
 				} else if (radio_Hash_sha256.Checked) {
-					this.HashAlgorithm = 0;
+					this.HashAlgorithm = Cls_Constant.C_Sha256;
 				}
 				
 				// Operation n is stored as n - 1, giving a range of 0 to 6.
 				if (radio_Err_Ope1.Checked) {
-					this.ErrorHandling = 0;
+					this.ErrorHandling = Cls_Constant.C_Err_Ope1;
 					
 				} else if (radio_Err_Ope2.Checked) {
-					this.ErrorHandling = 1;
+					this.ErrorHandling = Cls_Constant.C_Err_Ope2;
 				} else if (radio_Err_Ope3.Checked) {
-					this.ErrorHandling = 2;
+					this.ErrorHandling = Cls_Constant.C_Err_Ope3;
 				} else if (radio_Err_Ope4.Checked) {
-					this.ErrorHandling = 3;
+					this.ErrorHandling = Cls_Constant.C_Err_Ope4;
 				} else if (radio_Err_Ope5.Checked) {
-					this.ErrorHandling = 4;
+					this.ErrorHandling = Cls_Constant.C_Err_Ope5;
 				} else if (radio_Err_Ope6.Checked) {
-					this.ErrorHandling = 5;
+					this.ErrorHandling = Cls_Constant.C_Err_Ope6;
 				} else if (radio_Err_Ope7.Checked) {
-					this.ErrorHandling = 6;
+					this.ErrorHandling = Cls_Constant.C_Err_Ope7;
 				}
 				
 				// 0 = ON, 1 = OFF, 2 = Random, the same scheme as Authentication.
 				if (radio_Errtrans_on.Checked) {
-					this.ChangeReplayError = 0;
+					this.ChangeReplayError = Cls_Constant.C_On;
 				} else if (radio_Errtrans_off.Checked) {
-					this.ChangeReplayError = 1;
+					this.ChangeReplayError = Cls_Constant.C_Off;
 				} else if (radio_Errtrans_random.Checked) {
-					this.ChangeReplayError = 2;
+					this.ChangeReplayError = Cls_Constant.C_Random;
 				}
 				
 				this.Nonguaranteed = work;
@@ -164,13 +165,13 @@ namespace PJLinkTEST4CNT
 			{
 				// If a code has no case here, no radio in the group is checked. OK then matches no
 				// branch and keeps the incoming value.
-				case 0:	// ON
+				case Cls_Constant.C_On:
 					radio_Auth_on.Checked = true;
 					break;
-				case 1:	// OFF
+				case Cls_Constant.C_Off:
 					radio_Auth_off.Checked = true;
 					break;
-				case 2:	// Random
+				case Cls_Constant.C_Random:
 					radio_Auth_random.Checked = true;
 					break;
 			}
@@ -178,10 +179,10 @@ namespace PJLinkTEST4CNT
 			// ハッシュアルゴリズム
 			switch (this.HashAlgorithm)
 			{
-				case 0: // SHA256
+				case Cls_Constant.C_Sha256:
 					radio_Hash_sha256.Checked = true;
 					break;
-				case 1: // MD5
+				case Cls_Constant.C_Md5:
 					radio_Hash_md5.Checked = true;
 					break;
 			}
@@ -189,25 +190,25 @@ namespace PJLinkTEST4CNT
 			// エラー処理
 			switch (this.ErrorHandling)
 			{
-				case 0:
+				case Cls_Constant.C_Err_Ope1:
 					radio_Err_Ope1.Checked = true;
 					break;
-				case 1:
+				case Cls_Constant.C_Err_Ope2:
 					radio_Err_Ope2.Checked = true;
 					break;
-				case 2:
+				case Cls_Constant.C_Err_Ope3:
 					radio_Err_Ope3.Checked = true;
 					break;
-				case 3:
+				case Cls_Constant.C_Err_Ope4:
 					radio_Err_Ope4.Checked = true;
 					break;
-				case 4:
+				case Cls_Constant.C_Err_Ope5:
 					radio_Err_Ope5.Checked = true;
 					break;
-				case 5:
+				case Cls_Constant.C_Err_Ope6:
 					radio_Err_Ope6.Checked = true;
 					break;
-				case 6:
+				case Cls_Constant.C_Err_Ope7:
 					radio_Err_Ope7.Checked = true;
 					break;
 			}
@@ -215,13 +216,13 @@ namespace PJLinkTEST4CNT
 			// エラー形態変更
 			switch (this.ChangeReplayError)
 			{
-				case 0:	// On
+				case Cls_Constant.C_On:
 					radio_Errtrans_on.Checked = true;
 					break;
-				case 1:	// Off
+				case Cls_Constant.C_Off:
 					radio_Errtrans_off.Checked = true;
 					break;
-				case 2:	// Random
+				case Cls_Constant.C_Random:
 					radio_Errtrans_random.Checked = true;
 					break;
 			}

@@ -234,8 +234,6 @@ namespace PJLinkTEST4.Tests
 		{
 			try
 			{
-				// 接続を閉じ終えてから終了する（TCP スレッドが画面に書く途中で止めると Mono では Join が戻らない）
-				Until(() => Get<Socket>("ListenSocket") == null);
 				// TCP スレッドは窓を閉じる前に終える（Mono では窓のスレッドが Join で待つ間に TCP スレッドがログを書くと、まれに互いに待ったまま止まる）
 				typeof(Frm_Main).GetField("bRunningTcp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, false);
 				new TcpClient("127.0.0.1", Get<Struct_Setup>("svSetup").PortNo).Close();
